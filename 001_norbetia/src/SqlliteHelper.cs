@@ -133,7 +133,7 @@ namespace norbetia
                 mycommand.CommandText = "insert into NpcAndBuy(GameName,DataType,Dataname,GameData,GameKeys,GameType,GameLoction) values(@GameName,@DataType,@Dataname,@GameData,@GameKeys,@GameType,@GameLoction)";
                 mycommand.Parameters.AddWithValue("@GameName", GameName);
                 mycommand.Parameters.AddWithValue("@DataType", DataType);
-                mycommand.Parameters.AddWithValue("@DataName", DataName);
+                mycommand.Parameters.AddWithValue("@Dataname", DataName);
                 mycommand.Parameters.AddWithValue("@GameData", GameData);
                 mycommand.Parameters.AddWithValue("@GameKeys", GameKeys);
                 mycommand.Parameters.AddWithValue("@GameType", GameType);

@@ -1,3 +1,4 @@
+using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using norbetia.自定义控件;
@@ -51,7 +52,7 @@ namespace Tests
 
             SkillEx skills = new SkillEx();
             skills.StringCmbList = "F5,F6";
-            Assert.Equal(string.Concat(System.Linq.Enumerable.Repeat("0/F5/1-", 8)), skills.SkillList);
+            Assert.Equal(string.Concat(Enumerable.Repeat("0/F5/1-", 8)), skills.SkillList);
             skills.SkillList = "1/F6/2-0/F6/3--0/F5/4-0/F5/5-0/F5/6-0/F5/7-1/F5/8-";
             Assert.Equal("1/F6/2-0/F6/3-0/F5/1-0/F5/4-0/F5/5-0/F5/6-0/F5/7-1/F5/8-", skills.SkillList);
         }
@@ -65,6 +66,38 @@ namespace Tests
             Assert.Equal("你好`3/再见`7", speak.StringSpeak);
             speak.StringSpeak = "/";
             Assert.Equal("你好`3/", speak.StringSpeak);
+        }
+    
+        [Fact]
+        public void MainWindowHoldsSettingsAndOpensAddServerDialog()
+        {
+            Boxes.StartupPath();
+            using (norbetia.frmMain main = new norbetia.frmMain())
+            using (Boxes boxes = new Boxes())
+            {
+                main.Show();
+                Assert.Single(main.Controls.Find("fastKeysEx1", true).OfType<FastKeysEx>());
+                Assert.Single(main.Controls.Find("speakEx1", true).OfType<SpeakEx>());
+                Control[] rows = Boxes.Find<SkillEx>(main, "skillEx1").Controls.Find("cmb_list", true);
+                Assert.Equal(8, rows.Length);
+                Assert.All(rows, r => Assert.Equal(Enumerable.Range(1, 12).Select(i => "F" + i), ((ComboBox)r).Items.Cast<string>()));
+                Form owner = null;
+                System.Windows.Forms.Timer close = new System.Windows.Forms.Timer { Interval = 50 };
+                close.Tick += delegate
+                {
+                    Form dialog = Application.OpenForms.OfType<norbetia.frmAddGameServer>().FirstOrDefault();
+                    if (dialog != null)
+                    {
+                        owner = dialog.Owner;
+                        Boxes.Find<Button>(dialog, "btnCancel").PerformClick();
+                    }
+                };
+                close.Start();
+                Boxes.Find<Button>(main, "btnAddServer").PerformClick();
+                close.Dispose();
+                Assert.Same(main, owner);
+                Assert.Empty(boxes.Texts);
+            }
         }
     }
 }

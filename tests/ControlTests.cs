@@ -67,7 +67,7 @@ namespace Tests
             speak.StringSpeak = "/";
             Assert.Equal("你好`3/", speak.StringSpeak);
         }
-    
+
         [Fact]
         public void MainWindowHoldsSettingsAndOpensAddServerDialog()
         {

@@ -40,8 +40,8 @@ namespace Tests
             using (Form window = new Form { FormBorderStyle = FormBorderStyle.None, StartPosition = FormStartPosition.Manual, Location = new Point(50, 60), ClientSize = screen.Size, BackgroundImage = screen, BackgroundImageLayout = ImageLayout.None })
             {
                 window.Show();
-                window.Refresh();
-                Application.DoEvents();
+                DateTime painted = DateTime.Now.AddMilliseconds(300);
+                Boxes.WaitFor(() => DateTime.Now > painted);
                 return RightTaskHelper.ReturnGoal(window.Handle, new Point(10, 20), downBmp, downBmp1);
             }
         }

@@ -7,8 +7,6 @@ using System.Threading;
 using System.Windows.Forms;
 using Xunit;
 
-[assembly: CollectionBehavior(DisableTestParallelization = true)]
-
 namespace Tests
 {
     /// <summary>
@@ -43,11 +41,11 @@ namespace Tests
         }
 
         /// <summary>
-        /// Pumps messages until the condition holds; fails after ten seconds.
+        /// Pumps messages until the condition holds; fails after the seconds given.
         /// </summary>
-        public static void WaitFor(Func<bool> condition)
+        public static void WaitFor(Func<bool> condition, int seconds = 10)
         {
-            DateTime end = DateTime.Now.AddSeconds(10);
+            DateTime end = DateTime.Now.AddSeconds(seconds);
             while (!condition())
             {
                 Assert.True(DateTime.Now < end, "timed out");

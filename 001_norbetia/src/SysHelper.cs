@@ -4,6 +4,7 @@
  * listed falls through the nested switches to OsType.none.
  */
 using System;
+using System.Net.NetworkInformation;
 using System.Windows.Forms;
 
 namespace norbetia
@@ -83,5 +84,21 @@ namespace norbetia
             }
             return OsType.none;//未知操作系统
         }//获取操作系统版本号
+
+        /// <summary>
+        /// 获取本机网卡物理地址，如00-1A-2B-3C-4D-5E；没有网卡时为空
+        /// </summary>
+        public static string GetMacAddressBySendARP()
+        {
+            foreach (NetworkInterface adapter in NetworkInterface.GetAllNetworkInterfaces())
+            {
+                byte[] address = adapter.GetPhysicalAddress().GetAddressBytes();
+                if (adapter.NetworkInterfaceType != NetworkInterfaceType.Loopback && address.Length == 6)
+                {
+                    return BitConverter.ToString(address);
+                }
+            }
+            return string.Empty;
+        }
     }
 }

@@ -1,3 +1,5 @@
+using BrowserAssistServer;
+
 namespace BrowserClientService
 {
     partial class frmLoginServer

@@ -6,6 +6,7 @@ using BrowserClientService.Properties;
 using BrowserAssistServer.Data;
 using Microsoft.Win32;
 using System.Diagnostics;
+using norbetia;
 
 namespace BrowserClientService
 {

@@ -10,7 +10,7 @@ namespace DevComponents.DotNetBar.Controls
     /// <summary>
     /// 文本框边框
     /// </summary>
-    public class ElementStyle
+    public class BorderInfo
     {
         private string @class;
 
@@ -26,9 +26,9 @@ namespace DevComponents.DotNetBar.Controls
     /// </summary>
     public class TextBoxX : TextBox
     {
-        private ElementStyle border = new ElementStyle();
+        private BorderInfo border = new BorderInfo();
 
-        public ElementStyle Border
+        public BorderInfo Border
         {
             get { return this.border; }
         }

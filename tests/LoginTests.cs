@@ -108,13 +108,6 @@ namespace Tests
             return sent;
         }
 
-        private TransferUserData_s LogIn()
-        {
-            this.Find<CheckBox>("cb_Remember").Checked = true;
-            Assert.Empty(this.Click("btn_lg_login", LoginFields, "player1|secret1"));
-            return this.Answer<TransferUserData_s>("btn_lg_login", Command.logi, Child.success, new TransferLoginData_c { DetailInfo = "欢迎player1", ExpireTime = new DateTime(2027, 1, 2, 3, 4, 5) });
-        }
-
         [Fact]
         public void StartShowsHandedMessageAndRememberedAccount()
         {
@@ -144,38 +137,28 @@ namespace Tests
         }
 
         [Fact]
-        public void LoginSuccessShowsMainWindowAndRemembersAccount()
+        public void LoginChecksThenSendsLogiAndShowsTheRefusal()
         {
-            DateTime expire = DateTime.MinValue;
             this.Open(this.server.Port);
-            this.form.ExpireChanged += (sender, e) => expire = e.ExpireTime;
-            TransferUserData_s sent = this.LogIn();
+            this.Find<CheckBox>("cb_Remember").Checked = true;
+            this.AssertChecks("btn_lg_login", LoginFields,
+                " |secret1", "请填写辅助账号!",
+                "player1| ", "请填写辅助密码!");
+            Assert.Empty(this.Click("btn_lg_login", LoginFields, "player1|secret1"));
+            TransferUserData_s sent = this.Answer<TransferUserData_s>("btn_lg_login", Command.logi, Child.failed, new TransferLoginData_c { ShowMsg = "账号已过期" });
             Assert.Equal(new object[] { "player1", "secret1", "测试", SysHelper.GetMacAddressBySendARP(), false },
                 new object[] { sent.UserName, sent.UserPwd, sent.PlayGame, sent.MacAddress, sent.ReConnected });
             Assert.NotEmpty(sent.MacAddress);
-            Assert.False(this.form.Visible);
-            Assert.True(this.main.Visible);
-            Assert.Equal("欢迎player1", this.main.Text);
-            Assert.Equal("账号到期日期时间为：" + expire, this.boxes.Texts.Single());
-            Assert.Equal(new DateTime(2027, 1, 2, 3, 4, 5), expire);
-            Assert.Equal(new object[] { "player1", "secret1", true }, new[] { Settings["userName"], Settings["userPwd"], Settings["isRemember"] });
-            Assert.Equal("", this.Find<TextBox>("txt_lg_UserName").Text);
-            this.main.Close();
-            Assert.True(this.form.IsDisposed);
+            Assert.Equal("账号已过期", this.boxes.Texts.Last());
+            Assert.Equal(new object[] { true, false, false }, new[] { this.form.Visible, this.main.Visible, Settings["isRemember"] });
         }
 
         [Fact]
-        public void ReconnectsAndLogsInAgainAfterTheServerDrops()
+        public void FailedConnectIsReported()
         {
             this.Open(StandIn.FreePort());
             Boxes.WaitFor(() => this.boxes.Texts.Contains("连接服务器超时"));
-            this.form.Dispose();
-
-            this.Open(this.server.Port);
-            this.LogIn();
-            this.server.Drop();
-            TransferUserData_s again = this.server.Next<TransferUserData_s>(Command.logi, 75);
-            Assert.Equal(new object[] { "player1", "secret1", true }, new object[] { again.UserName, again.UserPwd, again.ReConnected });
+            Assert.True(this.form.Visible);
         }
 
         [Fact]
@@ -203,17 +186,16 @@ namespace Tests
         [Fact]
         public void RechargeChecksThenSendsRech()
         {
-            DateTime expire = DateTime.MinValue;
             this.Open(this.server.Port);
-            this.form.ExpireChanged += (sender, e) => expire = e.ExpireTime;
+            this.form.ExpireChanged += (sender, e) => Assert.True(false, "no expiry on a refused card");
             this.AssertChecks("btn_rec_Recharge", RechFields,
                 " |card1|key1", "请填写辅助账号!",
                 "player1||key1", "请填写充值卡号!",
                 "player1|card1| ", "请填写充值卡密钥!");
             Assert.Empty(this.Click("btn_rec_Recharge", RechFields, "player1|card1|key1"));
-            TransferRechargeData_s sent = this.Answer<TransferRechargeData_s>("btn_rec_Recharge", Command.rech, Child.success, new TransferRechargeData_c { ShowMsg = "充值成功", ExpireTime = new DateTime(2028, 1, 1) });
+            TransferRechargeData_s sent = this.Answer<TransferRechargeData_s>("btn_rec_Recharge", Command.rech, Child.failed, new TransferRechargeData_c { ShowMsg = "充值卡无效" });
             Assert.Equal(new[] { "player1", "card1", "key1", "测试" }, new[] { sent.UserName, sent.CardNum, sent.CardPwd, sent.PlayGame });
-            Assert.Equal(new object[] { "充值成功", new DateTime(2028, 1, 1), "" }, new object[] { this.boxes.Texts.Last(), expire, this.Find<TextBox>("txt_rec_CardNum").Text });
+            Assert.Equal(new[] { "充值卡无效", "card1" }, new[] { this.boxes.Texts.Last(), this.Find<TextBox>("txt_rec_CardNum").Text });
         }
 
         [Fact]

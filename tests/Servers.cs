@@ -12,8 +12,8 @@ using Xunit;
 namespace Tests
 {
     /// <summary>
-    /// A server on loopback that keeps what the program sends and answers as a test tells it;
-    /// used where the licence stand-in, which always refuses, cannot answer.
+    /// A server on loopback that keeps what the program sends and answers as a test tells it.
+    /// It accepts no login and no card: those stay behind the licence server, which refuses.
     /// </summary>
     internal sealed class FakeServer : IDisposable
     {
@@ -63,10 +63,10 @@ namespace Tests
         /// The next message the program sent, with its data; the window's messages are pumped
         /// while waiting.
         /// </summary>
-        public T Next<T>(SocketMessageProtocol.CommandParams command, int seconds = 10)
+        public T Next<T>(SocketMessageProtocol.CommandParams command)
         {
             ClientHelper.GameDataEventArgs message = null;
-            Boxes.WaitFor(() => this.received.TryTake(out message), seconds);
+            Boxes.WaitFor(() => this.received.TryTake(out message));
             Assert.Equal(command, message.Command);
             return (T)SerializeHelper.Deserialize(message.Data, typeof(T));
         }
@@ -74,14 +74,6 @@ namespace Tests
         public void Reply(SocketMessageProtocol.CommandParams command, SocketMessageProtocol.ChildParams childCommand, object data)
         {
             SocketMessageProtocol.WriteMessage(this.client.GetStream(), command, childCommand, SerializeHelper.Serialize(data));
-        }
-
-        /// <summary>
-        /// Closes the connection as a server going away would.
-        /// </summary>
-        public void Drop()
-        {
-            this.client.Close();
         }
 
         public void Dispose()

@@ -41,11 +41,11 @@ namespace Tests
         }
 
         /// <summary>
-        /// Pumps messages until the condition holds; fails after the seconds given.
+        /// Pumps messages until the condition holds; fails after ten seconds.
         /// </summary>
-        public static void WaitFor(Func<bool> condition, int seconds = 10)
+        public static void WaitFor(Func<bool> condition)
         {
-            DateTime end = DateTime.Now.AddSeconds(seconds);
+            DateTime end = DateTime.Now.AddSeconds(10);
             while (!condition())
             {
                 Assert.True(DateTime.Now < end, "timed out");

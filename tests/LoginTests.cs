@@ -7,7 +7,6 @@ using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
-using BrowserAssistServer;
 using BrowserAssistServer.Data;
 using BrowserClientService;
 using norbetia;

@@ -55,6 +55,8 @@ namespace Tests
             Assert.Equal(string.Concat(Enumerable.Repeat("0/F5/1-", 8)), skills.SkillList);
             skills.SkillList = "1/F6/2-0/F6/3--0/F5/4-0/F5/5-0/F5/6-0/F5/7-1/F5/8-";
             Assert.Equal("1/F6/2-0/F6/3-0/F5/1-0/F5/4-0/F5/5-0/F5/6-0/F5/7-1/F5/8-", skills.SkillList);
+            skills.SkillList = "";
+            Assert.Equal("1/F6/2-0/F6/3-0/F5/1-0/F5/4-0/F5/5-0/F5/6-0/F5/7-1/F5/8-", skills.SkillList);
         }
 
         [Fact]
@@ -66,6 +68,12 @@ namespace Tests
             Assert.Equal("你好`3/再见`7", speak.StringSpeak);
             speak.StringSpeak = "/";
             Assert.Equal("你好`3/", speak.StringSpeak);
+
+            SpeakEx typed = new SpeakEx();
+            Boxes.Find<TextBox>(typed, "txt_oneWord").Text = "/组队 1/2`";
+            Boxes.Find<TextBox>(typed, "txt_tweWord").Text = "来`玩/";
+            speak.StringSpeak = typed.StringSpeak;
+            Assert.Equal(new[] { "/组队 1/2`", "来`玩/" }, new[] { Boxes.Find<TextBox>(speak, "txt_oneWord").Text, Boxes.Find<TextBox>(speak, "txt_tweWord").Text });
         }
 
         [Fact]

@@ -154,7 +154,7 @@ namespace Tests
         }
 
         [Fact]
-        public void TablesAndQueriesUseTheFixedPassword()
+        public void TablesAndQueriesUseTheConfiguredPassword()
         {
             Assert.True(SqlliteHelper.ExistTable("test"));
             Assert.False(SqlliteHelper.ExistTable("te'st"));
@@ -166,6 +166,8 @@ namespace Tests
                 Assert.Empty(SqlliteHelper.BooldList("select * from test", "wrong"));
                 Assert.Equal(2, boxes.Texts.Count);
             }
+            Assert.ThrowsAny<Exception>(() => SqlliteHelper.InsertData("wrong", "游戏", "类型", "名称", "数据", "F1", "NPC", "1,2"));
+            Assert.ThrowsAny<Exception>(() => SqlliteHelper.InsertData("wrong", "游戏", "日常", "图1", "AB", "3,4", "500", "1", "1", "win7"));
         }
     }
 }

@@ -8,6 +8,7 @@
  */
 using System;
 using System.Collections.Generic;
+using System.Configuration;
 using System.Data;
 using System.Windows.Forms;
 using System.Data.SQLite;
@@ -64,9 +65,10 @@ namespace norbetia
                     {
                         cmd.Parameters.Add(parameter);
                     }
-                    // The key is set before Open so the encrypted file can be read. ExecuteSql
-                    // does the same, so both paths open the same file.
-                    cnn.SetPassword("YOUR_DATABASE_PASSWORD");
+                    // The key, DataPassword in the program's configuration, is set before Open so
+                    // the encrypted file can be read. ExecuteSql does the same, so both paths open
+                    // the same file.
+                    cnn.SetPassword(ConfigurationManager.AppSettings["DataPassword"]);
                     cnn.Open();
                     SQLiteDataAdapter tda = new SQLiteDataAdapter(cmd);
                     tda.Fill(ret);
@@ -95,7 +97,7 @@ namespace norbetia
         {
             using (SQLiteConnection cnn = new SQLiteConnection(this.GET_SOURCE_PATH))
             {
-                cnn.SetPassword("YOUR_DATABASE_PASSWORD");
+                cnn.SetPassword(ConfigurationManager.AppSettings["DataPassword"]);
                 cnn.Open();
                 SQLiteCommand cmd = cnn.CreateCommand();
                 cmd.CommandText = strCmd;

@@ -2,13 +2,14 @@
  * Wraps data access to the program's password-protected SQLite file. Every member opens a new
  * connection from ConnString, which is built from the static ConnSqlLiteDbPath each time it is
  * read, so that path must be set before any call. Most calls take the database password as an
- * argument, while QueryMethod, ExecuteSql and ExistTable use a password fixed in the code, so they
- * only work on a file keyed with that same password. Each insert and delete runs in its own
- * transaction. Depending on the method, an error is shown in a MessageBox, swallowed, or left to
- * the caller.
+ * argument, while QueryMethod, ExecuteSql and ExistTable use the password set as TaskDataPassword in
+ * the program's configuration, so they only work on a file keyed with that password. Each insert and
+ * delete runs in its own transaction. Depending on the method, an error is shown in a MessageBox,
+ * swallowed, or left to the caller.
  */
 using System;
 using System.Collections.Generic;
+using System.Configuration;
 using System.Data;
 using System.Data.Common;
 using System.Data.SQLite;
@@ -62,6 +63,7 @@ namespace norbetia
                 ds = new DataTable();
 
                 sda.Fill(ds);
+                m_dbConnection.Close();
             }
             catch (Exception x)
             {
@@ -112,6 +114,7 @@ namespace norbetia
             catch (Exception x)
             {
                 MessageBox.Show(x.Message);
+                conn.Close();
             }
         }
 
@@ -144,16 +147,17 @@ namespace norbetia
                 // Commit is reached only after the insert succeeded; any exception jumps to the
                 // catch and the row is not kept.
                 transaction.Commit();
+                m_dbConnection.Close();
             }
             catch
             {
                 // transaction is still null if opening the connection failed, so Rollback runs
-                // only once a transaction exists; the exception itself is discarded and the caller
-                // gets no sign of failure.
+                // only once a transaction exists; the exception then goes on to the caller.
                 if (transaction != null)
                 {
                     transaction.Rollback();
                 }
+                throw;
             }
         }
 
@@ -188,6 +192,7 @@ namespace norbetia
                 mycommand.ExecuteNonQuery();
 
                 transaction.Commit();
+                m_dbConnection.Close();
             }
             catch
             {
@@ -195,6 +200,7 @@ namespace norbetia
                 {
                     transaction.Rollback();
                 }
+                throw;
             }
         }
         /// <summary>
@@ -220,6 +226,7 @@ namespace norbetia
                 mycommand.Parameters.AddWithValue("@GameLoction", GameLoction);
                 mycommand.ExecuteNonQuery();
                 transaction.Commit();
+                m_dbConnection.Close();
             }
             catch
             {
@@ -227,6 +234,7 @@ namespace norbetia
                 {
                     transaction.Rollback();
                 }
+                throw;
             }
         }
         /// <summary>
@@ -253,6 +261,7 @@ namespace norbetia
                 mycommand.Parameters.AddWithValue("@ImageList", ImageList);
                 mycommand.ExecuteNonQuery();
                 transaction.Commit();
+                m_dbConnection.Close();
             }
             catch
             {
@@ -260,6 +269,7 @@ namespace norbetia
                 {
                     transaction.Rollback();
                 }
+                throw;
             }
         }
         /// <summary>
@@ -274,9 +284,9 @@ namespace norbetia
                 using (SQLiteConnection conn = new SQLiteConnection(ConnString))
                 {
                     SQLiteCommand command = new SQLiteCommand(strCmd, conn);
-                    // Uses a password fixed in the code, not a parameter, so it only opens a
+                    // Uses the configured TaskDataPassword, not a parameter, so it only opens a
                     // database keyed with that password.
-                    conn.SetPassword("1234");
+                    conn.SetPassword(ConfigurationManager.AppSettings["TaskDataPassword"]);
                     conn.Open();
                     SQLiteDataAdapter adapter = new SQLiteDataAdapter(command);
                     adapter.Fill(dt);
@@ -294,7 +304,7 @@ namespace norbetia
         {
             using (SQLiteConnection conn = new SQLiteConnection(ConnString))
             {
-                conn.SetPassword("1234");
+                conn.SetPassword(ConfigurationManager.AppSettings["TaskDataPassword"]);
                 conn.Open();
                 SQLiteCommand command = conn.CreateCommand();
                 command.CommandText = strCmd;
@@ -342,6 +352,7 @@ namespace norbetia
                 mycommand.Parameters.AddWithValue("@image", image);
                 mycommand.ExecuteNonQuery();
                 transaction.Commit();
+                m_dbConnection.Close();
 
             }
             catch (Exception x)
@@ -376,6 +387,7 @@ namespace norbetia
                 mycommand.Parameters.AddWithValue("@text", text);
                 mycommand.ExecuteNonQuery();
                 transaction.Commit();
+                m_dbConnection.Close();
             }
             catch (Exception x)
             {

@@ -30,8 +30,8 @@ namespace norbetia
                         case 0:
                             return OsType.Windows95;
                         case 10:
-                            int r = os.Version.Revision;
-                            if (r.ToString() == "2222A ")
+                            int r = os.Version.Build;
+                            if (r == 2222)
                                 return OsType.Windows98第二版;
                             else
                                 return OsType.Windows98;

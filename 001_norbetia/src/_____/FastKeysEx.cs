@@ -62,11 +62,11 @@ namespace norbetia.自定义控件
                 {
                     this.txt_Keys.Text += Keys.Control.ToString() + "+";
                 }
-                else if (e.Shift)
+                if (e.Shift)
                 {
                     this.txt_Keys.Text += Keys.Shift.ToString() + "+";
                 }
-                else if (e.Alt)
+                if (e.Alt)
                 {
                     this.txt_Keys.Text += Keys.Alt.ToString() + "+";
                 }

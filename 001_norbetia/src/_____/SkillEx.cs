@@ -68,10 +68,9 @@ namespace norbetia.自定义控件
                     SkillOneEx item = groupBox1.Controls[i] as SkillOneEx;
                     if (item != null)
                     {
-                        // Piece i goes to control i, and an empty piece leaves that row unchanged.
-                        // A null value throws. A value with fewer pieces than there are controls
-                        // throws IndexOutOfRangeException once i runs past the last piece.
-                        if (!string.IsNullOrEmpty(value.Split('-')[i]))
+                        // Piece i goes to control i, and an empty or missing piece leaves that row
+                        // unchanged, so an empty value changes nothing. A null value throws.
+                        if (i < value.Split('-').Length && !string.IsNullOrEmpty(value.Split('-')[i]))
                         {
                             item.StringSkill = value.Split('-')[i];
                         }

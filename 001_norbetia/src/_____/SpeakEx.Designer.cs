@@ -1,4 +1,5 @@
 using System;
+using System.Text.RegularExpressions;
 
 namespace norbetia.自定义控件
 {
@@ -58,18 +59,18 @@ namespace norbetia.自定义控件
             }
             set
             {
-                var strSpeak = value.Split('/');
+                var strSpeak = Regex.Split(value, @"(?<=`\d+|^(?!.*`\d+/))/(?=$|.*`\d+$)");
 
                 if (!string.IsNullOrEmpty(strSpeak[0]))
                 {
-                    txt_oneWord.Text = strSpeak[0].Split('`')[0];
-                    split_One.Value = Convert.ToInt32(strSpeak[0].Split('`')[1]);
+                    txt_oneWord.Text = Regex.Split(strSpeak[0], @"`(?=\d+$)")[0];
+                    split_One.Value = Convert.ToInt32(Regex.Split(strSpeak[0], @"`(?=\d+$)")[1]);
                 }
 
                 if (!string.IsNullOrEmpty(strSpeak[1]))
                 {
-                    txt_tweWord.Text = strSpeak[1].Split('`')[0];
-                    split_twe.Value = Convert.ToInt32(strSpeak[1].Split('`')[1]);
+                    txt_tweWord.Text = Regex.Split(strSpeak[1], @"`(?=\d+$)")[0];
+                    split_twe.Value = Convert.ToInt32(Regex.Split(strSpeak[1], @"`(?=\d+$)")[1]);
                 }else
                 {
                     txt_tweWord.Text = null;

@@ -89,7 +89,7 @@ namespace BrowserClientService
                                     method = new MethodInvoker(() =>
                                     {
                                         Settings.Default.userName = txt_lg_UserName.Text.Trim();
-                                        Settings.Default.userPwd = txt_lg_Pwd.Text.Trim();
+                                        Settings.Default.userPwd = cb_Remember.Checked ? txt_lg_Pwd.Text.Trim() : string.Empty;
                                         Settings.Default.isRemember = cb_Remember.Checked;
                                         Settings.Default.Save();
                                         // 登陆成功隐藏窗口
@@ -178,7 +178,7 @@ namespace BrowserClientService
                         if (e.ChildCommand == SocketMessageProtocol.ChildParams.success)    // 注册成功
                         {
                             ClearTextControl(this.tab_reg);
-                            this.tp_Function.SelectedTab = this.tab_login;
+                            Invoke(new MethodInvoker(() => this.tp_Function.SelectedTab = this.tab_login));
                         }
                         MessageBox.Show(regDataInfo.ShowMsg);
 
@@ -334,7 +334,7 @@ namespace BrowserClientService
 
         public bool IsEmail(string email)
         {
-            return System.Text.RegularExpressions.Regex.IsMatch(email, @"\w+([-+.]\w+)*@\w+([-.]\w+)*\.\w+([-.]\w+)*");
+            return System.Text.RegularExpressions.Regex.IsMatch(email, @"^\w+([-+.]\w+)*@\w+([-.]\w+)*\.\w+([-.]\w+)*$");
         }
 
         /// <summary>

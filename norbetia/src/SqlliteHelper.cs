@@ -83,18 +83,17 @@ namespace norbetia
         /// <param name="SQL">建表语句</param>
         public static void CreatTable(string path, string pwd, string SQL)
         {
-            string dbPath = path;
             // A missing file is created empty first; an existing file is kept, so the SQL runs
             // against whatever tables it already holds.
             if (!System.IO.File.Exists(path))
             {
-                SQLiteConnection.CreateFile(dbPath);
+                SQLiteConnection.CreateFile(path);
             }
 
             //连接
             SQLiteConnection conn = new SQLiteConnection();
             SQLiteConnectionStringBuilder scsb = new SQLiteConnectionStringBuilder();
-            scsb.DataSource = dbPath;
+            scsb.DataSource = path;
             scsb.Password = pwd;
             conn.ConnectionString = scsb.ToString();
             // Open sits outside the try block, so a wrong password or an unreadable file throws to
@@ -208,7 +207,7 @@ namespace norbetia
         /// duplicates go together; GameName is not part of the match, so equal rows under different
         /// game names are removed as well.
         /// </summary>
-        public static void delegateData(string pwd, string dateType, string DataName, string GameData, string GameType, string GameLoction)
+        public static void delegateData(string pwd, string DataType, string DataName, string GameData, string GameType, string GameLoction)
         {
             DbTransaction transaction = null;
             try
@@ -219,7 +218,7 @@ namespace norbetia
                 transaction = m_dbConnection.BeginTransaction();
                 SQLiteCommand mycommand = new SQLiteCommand(m_dbConnection);
                 mycommand.CommandText = " delete from NpcAndBuy where DataType=@DataType and DataName=@DataName and GameData=@GameData and GameType=@GameType and GameLoction=@GameLoction";
-                mycommand.Parameters.AddWithValue("@DataType", dateType);
+                mycommand.Parameters.AddWithValue("@DataType", DataType);
                 mycommand.Parameters.AddWithValue("@DataName", DataName);
                 mycommand.Parameters.AddWithValue("@GameData", GameData);
                 mycommand.Parameters.AddWithValue("@GameType", GameType);
@@ -241,7 +240,7 @@ namespace norbetia
         /// TaskList counterpart, chosen by its seven parameters; SleepTime and Window are not
         /// compared, so rows that differ only in those columns are deleted together.
         /// </summary>
-        public static void delegateData(string pwd, string dateType, string DataName, string GameData, string GamePoint, string ImageCount, string ImageList)
+        public static void delegateData(string pwd, string DataType, string DataName, string GameData, string GamePoint, string ImageCount, string ImageList)
         {
             DbTransaction transaction = null;
             try
@@ -253,7 +252,7 @@ namespace norbetia
 
                 SQLiteCommand mycommand = new SQLiteCommand(m_dbConnection);
                 mycommand.CommandText = " delete from TaskList where DataType=@DataType and DataName=@DataName and GameData=@GameData and GamePoint=@GamePoint and ImageCount=@ImageCount and ImageList=@ImageList";
-                mycommand.Parameters.AddWithValue("@DataType", dateType);
+                mycommand.Parameters.AddWithValue("@DataType", DataType);
                 mycommand.Parameters.AddWithValue("@DataName", DataName);
                 mycommand.Parameters.AddWithValue("@GameData", GameData);
                 mycommand.Parameters.AddWithValue("@GamePoint", GamePoint);

@@ -24,14 +24,12 @@ namespace norbetia
             {
                 case PlatformID.Win32Windows:
                     //1998,1995,Me  
-                    int v = os.Version.Minor;
-                    switch (v)
+                    switch (os.Version.Minor)
                     {
                         case 0:
                             return OsType.Windows95;
                         case 10:
-                            int r = os.Version.Build;
-                            if (r == 2222)
+                            if (os.Version.Build == 2222)
                                 return OsType.Windows98第二版;
                             else
                                 return OsType.Windows98;
@@ -43,8 +41,7 @@ namespace norbetia
                 case PlatformID.Win32NT:
                     // NT major versions 3 and 4 map directly, while 5 and 6 also need the minor
                     // number.
-                    int m = os.Version.Major;//NT,2000,2003,XP,Vista,Win7,Win8
-                    switch (m)
+                    switch (os.Version.Major)//NT,2000,2003,XP,Vista,Win7,Win8
                     {
                         case 3:
                             return OsType.WindowsNT351;
@@ -53,8 +50,7 @@ namespace norbetia
                         // For example, 5.1 gives WindowsXP and 5.2 gives Windows2003, while 5.3
                         // breaks out to none.
                         case 5:
-                            int n = os.Version.Minor;
-                            switch (n)
+                            switch (os.Version.Minor)
                             { 
                                 case 0:
                                     return OsType.Windows2000;

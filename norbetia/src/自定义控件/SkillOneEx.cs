@@ -34,7 +34,7 @@ namespace norbetia.自定义控件
                 string[] Values = value.Split('/');
                 this.chk_zdjn.Checked = Convert.ToBoolean(Convert.ToInt32(Values[0]));
                 this.cmb_list.Text = Values[1];
-                this.splitTime.Value = (decimal)Convert.ToInt32(Values[2]);
+                this.splitTime.Value = Convert.ToInt32(Values[2]);
             }
         }
 

@@ -77,37 +77,31 @@ namespace BrowserClientService
                     {
                         #region
 
-                        MethodInvoker method = null;
-                        MethodInvoker doneMethod = null;
                         TransferLoginData_c loginDataInfo = (TransferLoginData_c)SerializeHelper.Deserialize(e.Data, typeof(TransferLoginData_c));
                         if (e.ChildCommand == SocketMessageProtocol.ChildParams.success)    // 成功
                         {
                             if (frmSuccessWindow != null && !isTryConnected)
                             {
-                                if (method == null)
+                                Invoke(new MethodInvoker(() =>
                                 {
-                                    method = new MethodInvoker(() =>
+                                    Settings.Default.userName = txt_lg_UserName.Text.Trim();
+                                    Settings.Default.userPwd = cb_Remember.Checked ? txt_lg_Pwd.Text.Trim() : string.Empty;
+                                    Settings.Default.isRemember = cb_Remember.Checked;
+                                    Settings.Default.Save();
+                                    // 登陆成功隐藏窗口
+                                    this.tmrLocalCheck.Interval = 60000;
+                                    this.tmrLocalCheck.Start();
+                                    this.Hide();
+                                    frmSuccessWindow.Icon = this.Icon;
+                                    frmSuccessWindow.Show();
+                                    frmSuccessWindow.Text = loginDataInfo.DetailInfo;
+                                    this.Owner = frmSuccessWindow;
+                                    MessageBox.Show("账号到期日期时间为：" + loginDataInfo.ExpireTime);
+                                    frmSuccessWindow.FormClosed += (closedSender, closedArgs) =>
                                     {
-                                        Settings.Default.userName = txt_lg_UserName.Text.Trim();
-                                        Settings.Default.userPwd = cb_Remember.Checked ? txt_lg_Pwd.Text.Trim() : string.Empty;
-                                        Settings.Default.isRemember = cb_Remember.Checked;
-                                        Settings.Default.Save();
-                                        // 登陆成功隐藏窗口
-                                        this.tmrLocalCheck.Interval = 60000;
-                                        this.tmrLocalCheck.Start();
-                                        this.Hide();
-                                        frmSuccessWindow.Icon = this.Icon;
-                                        frmSuccessWindow.Show();
-                                        frmSuccessWindow.Text = loginDataInfo.DetailInfo;
-                                        this.Owner = frmSuccessWindow;
-                                        MessageBox.Show("账号到期日期时间为：" + loginDataInfo.ExpireTime);
-                                        frmSuccessWindow.FormClosed += (closedSender, closedArgs) =>
-                                        {
-                                            this.Close();
-                                        };
-                                    });
-                                }
-                                Invoke(method);
+                                        this.Close();
+                                    };
+                                }));
                                 ClearTextControl(this.tab_login);
                             }
 
@@ -124,15 +118,11 @@ namespace BrowserClientService
                         }
 
 
-                        if (doneMethod == null)
+                        Invoke(new MethodInvoker(() =>
                         {
-                            doneMethod = new MethodInvoker(() =>
-                            {
-                                this.btn_lg_login.Enabled = true;
-                                base.DialogResult = DialogResult.OK;
-                            });
-                        }
-                        Invoke(doneMethod);
+                            this.btn_lg_login.Enabled = true;
+                            base.DialogResult = DialogResult.OK;
+                        }));
 
                         #endregion
                         break;
@@ -142,7 +132,6 @@ namespace BrowserClientService
                     {
                         #region
 
-                        MethodInvoker method = null;
                         TransferRechargeData_c rechargeInfo = (TransferRechargeData_c)SerializeHelper.Deserialize(e.Data, typeof(TransferRechargeData_c));
                         if (e.ChildCommand == SocketMessageProtocol.ChildParams.success)    // 充值成功
                         {
@@ -156,14 +145,10 @@ namespace BrowserClientService
                         }
                         MessageBox.Show(rechargeInfo.ShowMsg);
 
-                        if (method == null)
+                        Invoke(new MethodInvoker(() =>
                         {
-                            method = new MethodInvoker(() =>
-                            {
-                                this.btn_rec_Recharge.Enabled = true;
-                            });
-                        }
-                        Invoke(method);
+                            this.btn_rec_Recharge.Enabled = true;
+                        }));
 
                         #endregion
                         break;
@@ -173,7 +158,6 @@ namespace BrowserClientService
                     {
                         #region
 
-                        MethodInvoker method = null;
                         TransferRegData_c regDataInfo = (TransferRegData_c)SerializeHelper.Deserialize(e.Data, typeof(TransferRegData_c));
                         if (e.ChildCommand == SocketMessageProtocol.ChildParams.success)    // 注册成功
                         {
@@ -182,14 +166,10 @@ namespace BrowserClientService
                         }
                         MessageBox.Show(regDataInfo.ShowMsg);
 
-                        if (method == null)
+                        Invoke(new MethodInvoker(() =>
                         {
-                            method = new MethodInvoker(() =>
-                            {
-                                this.btn_reg_Register.Enabled = true;
-                            });
-                        }
-                        Invoke(method);
+                            this.btn_reg_Register.Enabled = true;
+                        }));
 
                         #endregion
                         break;
@@ -199,7 +179,6 @@ namespace BrowserClientService
                     {
                         #region
 
-                        MethodInvoker method = null;
                         TransferUpdateData_c updateDataInfo = (TransferUpdateData_c)SerializeHelper.Deserialize(e.Data, typeof(TransferUpdateData_c));
                         MessageBox.Show(updateDataInfo.ShowMsg);
                         if (e.ChildCommand == SocketMessageProtocol.ChildParams.success)    // 更新密码成功
@@ -207,14 +186,10 @@ namespace BrowserClientService
                             ClearTextControl(this.tab_update);
                         }
 
-                        if (method == null)
+                        Invoke(new MethodInvoker(() =>
                         {
-                            method = new MethodInvoker(() =>
-                            {
-                                this.btn_up_Update.Enabled = true;
-                            });
-                        }
-                        Invoke(method);
+                            this.btn_up_Update.Enabled = true;
+                        }));
 
                         #endregion
                         break;
@@ -224,35 +199,25 @@ namespace BrowserClientService
                     {
                         #region
 
-                        MethodInvoker method = null;
-                        MethodInvoker doneMethod = null;
                         TransferFindData_c findDataInfo = (TransferFindData_c)SerializeHelper.Deserialize(e.Data, typeof(TransferFindData_c));
                         if (e.ChildCommand == SocketMessageProtocol.ChildParams.success)    // 找回密码成功
                         {
                             ClearTextControl(this.tab_find);
-                            if (method == null)
+                            Invoke(new MethodInvoker(() =>
                             {
-                                method = new MethodInvoker(() =>
-                                {
-                                    this.txt_FindPwd.Text = findDataInfo.FindPwd;
-                                    this.pnl_Result.Visible = true;
-                                });
-                            }
-                            Invoke(method);
+                                this.txt_FindPwd.Text = findDataInfo.FindPwd;
+                                this.pnl_Result.Visible = true;
+                            }));
                         }
                         else
                         {
                             MessageBox.Show(findDataInfo.ShowMsg);
                         }
 
-                        if (doneMethod == null)
+                        Invoke(new MethodInvoker(() =>
                         {
-                            doneMethod = new MethodInvoker(() =>
-                            {
-                                this.btn_FindPwd.Enabled = true;
-                            });
-                        }
-                        Invoke(doneMethod);
+                            this.btn_FindPwd.Enabled = true;
+                        }));
 
                         #endregion
                         break;
@@ -306,23 +271,16 @@ namespace BrowserClientService
 
         private void ClearTextControl(Control container)
         {
-            MethodInvoker method = null;
-            Control ctl = null;
-            foreach (Control current in container.Controls)
+            foreach (Control ctl in container.Controls)
             {
-                ctl = current;
                 if (ctl is TextBox)
                 {
                     if (ctl.InvokeRequired)
                     {
-                        if (method == null)
+                        Invoke(new MethodInvoker(() =>
                         {
-                            method = new MethodInvoker(() =>
-                            {
-                                ctl.Text = string.Empty;
-                            });
-                        }
-                        Invoke(method);
+                            ctl.Text = string.Empty;
+                        }));
                     }
                     else
                     {

@@ -7,7 +7,7 @@ using Xunit;
 namespace Tests
 {
     /// <summary>
-    /// Jobs 10-12: the hot-key box, the skill rows and the auto-speak settings.
+    /// The hot-key box, the skill rows and the auto-speak settings.
     /// </summary>
     public class ControlTests
     {

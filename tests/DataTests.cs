@@ -10,7 +10,7 @@ using Xunit;
 namespace Tests
 {
     /// <summary>
-    /// Jobs 1-4: the add-server dialog and SqliteHelper on the shipped DATA\Data.dat.
+    /// The add-server dialog and SqliteHelper on the shipped DATA\Data.dat.
     /// </summary>
     public class SqliteHelperTests
     {
@@ -113,7 +113,7 @@ namespace Tests
     }
 
     /// <summary>
-    /// Job 5: SqlliteHelper on a task data file made by its own CreatTable.
+    /// SqlliteHelper on a task data file made by its own CreatTable.
     /// </summary>
     public class SqlliteHelperTests : IDisposable
     {

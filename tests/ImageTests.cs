@@ -12,7 +12,7 @@ using Xunit;
 namespace Tests
 {
     /// <summary>
-    /// Jobs 6-9: task chains, drop-down click points, the OS family and the button restyle.
+    /// Task chains, drop-down click points, the OS family and the button restyle.
     /// </summary>
     public class ImageTests
     {

@@ -17,7 +17,7 @@ using Child = BrowserAssistServer.SocketMessageProtocol.ChildParams;
 namespace Tests
 {
     /// <summary>
-    /// Jobs 13-21: the login window as the program starts it, against a server on loopback.
+    /// The login window as the program starts it, against a server on loopback.
     /// </summary>
     public class LoginTests : IDisposable
     {
